@@ -53,9 +53,7 @@ public class waypoints : MonoBehaviour
 		if (Physics.Raycast (transform.position + new Vector3(.3f,0,0), fwd, out hit, 3)) 
 		{
 			
-			bool Collider = hit.collider.tag == "Collider";
-			bool Collider2 = hit.collider.tag == "traffic";
-			if(Collider == true || Collider2 == true)
+			if(hit.collider.tag == "Collider" || hit.collider.tag == "traffic")
 			{
 				Debug.DrawLine(transform.position + new Vector3(.3f,0,0), hit.point, Color.red);
 				smooth = false;
@@ -65,10 +63,7 @@ public class waypoints : MonoBehaviour
 		else if (Physics.Raycast (transform.position + new Vector3(0,0,0), fwd, out hit, 3)) 
 		{
 			
-			bool Collider3 = hit.collider.tag == "Collider";
-			bool Collider4 = hit.collider.tag == "traffic";
-			
-			if(Collider3 == true || Collider4 == true)
+			if(hit.collider.tag == "Collider" || hit.collider.tag == "traffic")
 			{
 				Debug.DrawLine(transform.position + new Vector3(0,0,0), hit.point, Color.red);
 				smooth = false;
@@ -78,9 +73,7 @@ public class waypoints : MonoBehaviour
 		else if (Physics.Raycast (transform.position + new Vector3(-.3f,0,0), fwd, out hit, 3)) 
 		{
 			
-			bool Collider5 = hit.collider.tag == "Collider";
-			bool Collider6 = hit.collider.tag == "traffic";
-			if(Collider5 == true || Collider6 == true)
+			if(hit.collider.tag == "Collider" || hit.collider.tag == "traffic")
 			{
 				Debug.DrawLine(transform.position + new Vector3(-.3f,0,0), hit.point, Color.red);
 				smooth = false;
